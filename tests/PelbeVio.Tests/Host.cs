@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using PelbeVio;
 using Xunit;
 
@@ -58,6 +59,24 @@ namespace PelbeVio.Tests
         protected static T Step<T>(Form1 main) where T : Form
         {
             return Until(() => OnUi(main, () => main.OwnedForms.OfType<T>().FirstOrDefault(f => f.Visible)));
+        }
+
+        /// <summary>
+        /// Runs test with HKLM\key's value set (removed when null), then puts back what was there.
+        /// </summary>
+        protected static void WithValue(string key, string name, object value, Action test)
+        {
+            var registry = Registry.LocalMachine.CreateSubKey(key);
+            var old = registry.GetValue(name);
+            if (value == null) registry.DeleteValue(name, false); else registry.SetValue(name, value);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                if (old == null) registry.DeleteValue(name, false); else registry.SetValue(name, old);
+            }
         }
 
         protected static bool Ticked(Form step, string box)

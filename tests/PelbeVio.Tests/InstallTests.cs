@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using Microsoft.Win32;
 using PelbeVio.Stages;
 using Xunit;
 
@@ -50,17 +49,8 @@ namespace PelbeVio.Tests
         {
             Assert.Equal(1, Install.PelbeVio("xx", null));
 
-            var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\VSTO Runtime Setup\v4", true);
-            var installer = key.GetValue("InstallerPath");
-            key.DeleteValue("InstallerPath");
-            try
-            {
-                Assert.NotEqual(0, Install.PelbeVio("en", null));
-            }
-            finally
-            {
-                key.SetValue("InstallerPath", installer);
-            }
+            WithValue(@"SOFTWARE\Microsoft\VSTO Runtime Setup\v4", "InstallerPath", null,
+                () => Assert.NotEqual(0, Install.PelbeVio("en", null)));
         }
     }
 }

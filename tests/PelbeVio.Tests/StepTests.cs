@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using PelbeVio.Stages;
 using Xunit;
 
@@ -10,8 +9,6 @@ namespace PelbeVio.Tests
 {
     public class StepTests : Host
     {
-        const string VstoRuntime = @"SOFTWARE\WOW6432Node\Microsoft\VSTO Runtime Setup\v4R";
-
         [Fact]
         public void Start_OpensMainWindowAndSetsInstallStepGoing()
         {
@@ -44,10 +41,7 @@ namespace PelbeVio.Tests
         [Fact]
         public void Install_WithoutVstoRuntime_StaysUntickedAndSaysSo()
         {
-            var key = Registry.LocalMachine.OpenSubKey(VstoRuntime, true);
-            var version = key.GetValue("Version");
-            key.DeleteValue("Version");
-            try
+            WithValue(@"SOFTWARE\WOW6432Node\Microsoft\VSTO Runtime Setup\v4R", "Version", null, () =>
             {
                 var main = Start();
                 var install = Step<Install_Step_2>(main);
@@ -59,11 +53,7 @@ namespace PelbeVio.Tests
                 Assert.Empty(OnUi(main, () => main.OwnedForms.OfType<Final_Step_1>().ToList()));
                 box.Invoke(new Action(box.Close));
                 main.Invoke(new Action(main.Close));
-            }
-            finally
-            {
-                key.SetValue("Version", version);
-            }
+            });
         }
 
         [Fact]
