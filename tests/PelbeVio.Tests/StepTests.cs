@@ -18,7 +18,7 @@ namespace PelbeVio.Tests
             Assert.Equal("PelbeVio AddIn for Microsoft Excel", OnUi(install, () => install.Controls["lbAddin"].Text));
 
             Step<Final_Step_1>(main);
-            Assert.Contains("(Install/PelbeVio) VSTOInstaller: installed " + System.IO.Path.GetFullPath("AddIn/en/PelbeVio.vsto"), OnUi(main, () => main.logwnd.Text));
+            Assert.Contains("(Install/PelbeVio) exit code 0: VSTOInstaller: installed " + System.IO.Path.GetFullPath("AddIn/en/PelbeVio.vsto"), OnUi(main, () => main.logwnd.Text));
             main.Invoke(new Action(main.Close));
         }
 

@@ -79,8 +79,9 @@ namespace PelbeVio.Stages
                 };
                 using (var process = Process.Start(info))
                 {
-                    process.StandardOutput.ReadToEnd().Trim().Log("Install/PelbeVio");
+                    var output = process.StandardOutput.ReadToEnd().Trim();
                     process.WaitForExit();
+                    $"exit code {process.ExitCode}: {output}".Log("Install/PelbeVio");
                     return process.ExitCode;
                 }
             }

@@ -18,9 +18,6 @@ namespace PelbeVio.Forms.BaseForms
 
         public FormHeader()
         {
-
-            FormPanel.GetScalingFactor();
-
             this.close = new Button
             {
                 Text = "×",
