@@ -27,16 +27,25 @@ namespace PelbeVio.Tests
         }
 
         /// <summary>
-        /// Runs the program's Main on a thread of its own, as the exe does, and returns its main
-        /// window once shown.
+        /// Runs the program's Main on a thread of its own, as the exe does, hands its main window
+        /// to test once shown, and closes the program afterwards, also when the test fails.
         /// </summary>
-        protected static Form1 Start(params string[] args)
+        protected static void Run(string[] args, Action<Form1> test)
         {
             Form1.inst = null;
             var thread = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { args })) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            return Until(() => Form1.inst != null && Form1.inst.Visible ? Form1.inst : null);
+            var main = Until(() => Form1.inst != null && Form1.inst.Visible ? Form1.inst : null);
+            try
+            {
+                test(main);
+            }
+            finally
+            {
+                main.Invoke(new Action(main.Close));
+                thread.Join(10000);
+            }
         }
 
         protected static T Until<T>(Func<T> find) where T : class
