@@ -15,19 +15,22 @@ public static class LogFile
 
     public static void CloseAndOpen()
     {
-        logfileStream.Close();
+        logfileStream?.Close();
+        logfileStream = null;
         System.Diagnostics.Process.Start(LogFilePath);
     }
 
     public static void CloseAndRemove()
     {
-        logfileStream.Close();
+        logfileStream?.Close();
+        logfileStream = null;
         try{File.Delete(LogFilePath);}catch{}
     }
 
     public static void Close()
     {
-        logfileStream.Close();
+        logfileStream?.Close();
+        logfileStream = null;
     }
 
     public static string Log(this string msg, string additional = "")

@@ -83,6 +83,28 @@ namespace PelbeVio.Tests
         }
 
         [Fact]
+        public void BaseForm_HandlerExceptionReachesThreadException()
+        {
+            Exception caught = null;
+            System.Threading.ThreadExceptionEventHandler handler = (a, b) => caught = b.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                using (var form = new BaseForm())
+                {
+                    form.FormClosing += (a, b) => throw new InvalidOperationException("closing failed");
+                    form.Show();
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            Assert.Equal("closing failed", caught?.Message);
+        }
+
+        [Fact]
         public void BaseForm_WithoutCompositionCreateParamsCarryDropShadow()
         {
             using (var form = new BaseForm())

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using Xunit;
 
@@ -11,19 +10,9 @@ namespace PelbeVio.Tests
     {
         const string Time = @"\[\d{4}\.\d{2}\.\d{2} \d{2}:\d{2}:\d{2}\.\d{3}\] ";
 
-        /// <summary>
-        /// LogFile holds its file unshared until closed; clearing the closed stream lets the next
-        /// line open the file again.
-        /// </summary>
-        static void Reopen()
-        {
-            typeof(LogFile).GetField("logfileStream", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
         static string CloseAndRead()
         {
             LogFile.Close();
-            Reopen();
             return File.ReadAllText(LogFile.LogFilePath);
         }
 
@@ -70,7 +59,6 @@ namespace PelbeVio.Tests
             "removing".Log("LogFileTests");
             Assert.True(File.Exists(LogFile.LogFilePath));
             LogFile.CloseAndRemove();
-            Reopen();
             Assert.False(File.Exists(LogFile.LogFilePath));
         }
 

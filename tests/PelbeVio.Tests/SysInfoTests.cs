@@ -27,7 +27,7 @@ namespace PelbeVio.Tests
         }
 
         [Fact]
-        public void ExcelPath_KeepsLowestVersionWhoseInstallRootHoldsExcel()
+        public void ExcelPath_TakesNewestVersionWhoseInstallRootHoldsExcel()
         {
             var office16 = Directory.CreateDirectory("office16").FullName + "/";
             var office14 = Directory.CreateDirectory("office14").FullName + "/";
@@ -36,8 +36,8 @@ namespace PelbeVio.Tests
             WithValue(@"SOFTWARE\Microsoft\Office\16.0\Common\InstallRoot", "Path", office16,
                 () => WithValue(@"SOFTWARE\Microsoft\Office\14.0\Excel\InstallRoot", "Path", office14, () =>
                 {
-                    Assert.Equal(office14 + "excel.exe", SysInfo.ExcelPath);
-                    Assert.Equal(14, SysInfo.ExcelVersion);
+                    Assert.Equal(office16 + "excel.exe", SysInfo.ExcelPath);
+                    Assert.Equal(16, SysInfo.ExcelVersion);
                 }));
         }
 

@@ -50,6 +50,7 @@ namespace PelbeVio.Helpers {
                                  " | " + Environment.UserName;
                 var bytes = Encoding.Unicode.GetBytes(userString);
                 var hash = provider.ComputeHash(bytes);
+                provider.Dispose();
                 // MD5 output is exactly 16 bytes, which is the length the Guid constructor
                 // requires.
                 var hashed = new Guid(hash);

@@ -136,9 +136,8 @@ namespace PelbeVio.Stages
                 }
                 try
                 {
-                    // Scans version keys from 20.0 down to 10.0 without stopping at a match. Each
-                    // later hit overwrites the earlier one, so the lowest version that has
-                    // excel.exe is what remains.
+                    // Scans version keys from 20.0 down to 10.0 and stops at the first match, so
+                    // the newest version that has excel.exe is taken.
                     for (Int32 i = 20; i >= 10; i--)
                     {
                         // The InstallRoot path is joined directly to "excel.exe", so it must end
@@ -148,6 +147,7 @@ namespace PelbeVio.Stages
                         {
                             excelpath = s + "excel.exe";
                             ExcelVersion = i;
+                            break;
                         }
                         else
                         {
@@ -156,7 +156,7 @@ namespace PelbeVio.Stages
                             {
                                 excelpath = s + "excel.exe";
                                 ExcelVersion = i;
-
+                                break;
                             }
 
                         }

@@ -105,11 +105,13 @@ namespace PelbeVio.Forms.BaseForms
                         DwmExtendFrameIntoClientArea(this.Handle, ref margins);
                     }
                 }
-
-                base.WndProc(ref m);
                 #endregion
             }
             catch { }
+
+            // Outside the try, so that an exception from an event handler reaches the
+            // application's error handling.
+            base.WndProc(ref m);
         }
 
         /// <summary>
