@@ -11,19 +11,19 @@ namespace PelbeVio.Helpers {
         public static UUID Current { get { return _current ?? (_current = new UUID()); } }
 
         public UUID() {
-            var mu = MachineGuid;
-            var cu = CurrentUser;
+            var machineGuid = MachineGuid;
+            var userGuid = CurrentUser;
             // Add all UINT32 values for both byte arrays
             // Get 32-bit for every 4th byte, XOR and finally convert to HEX
 
-            var mguent = mu.ToByteArray().Select((v, i) => i%4 != 0 ? 0u : BitConverter.ToUInt32(mu.ToByteArray(), i)).ToList();
-            uint mguid32 = 0;
-            mguent.Where(i => i != 0).ToList().ForEach(i => mguid32 += i);
-            var cgent = cu.ToByteArray().Select((v, i) => i%4 != 0 ? 0u : BitConverter.ToUInt32(cu.ToByteArray(), i)).ToList();
-            uint cguid32 = 0;
-            cgent.Where(i => i != 0).ToList().ForEach(i => cguid32 += i);
+            var machineWords = machineGuid.ToByteArray().Select((v, i) => i%4 != 0 ? 0u : BitConverter.ToUInt32(machineGuid.ToByteArray(), i)).ToList();
+            uint machineSum = 0;
+            machineWords.Where(i => i != 0).ToList().ForEach(i => machineSum += i);
+            var userWords = userGuid.ToByteArray().Select((v, i) => i%4 != 0 ? 0u : BitConverter.ToUInt32(userGuid.ToByteArray(), i)).ToList();
+            uint userSum = 0;
+            userWords.Where(i => i != 0).ToList().ForEach(i => userSum += i);
             // An empty machine GUID sums to 0, so the code then depends only on the user hash.
-            var result = mguid32 ^ cguid32;
+            var result = machineSum ^ userSum;
             // X8 always gives eight uppercase hex digits, so 0x1A becomes "0000001A".
             _id = result.ToString("X8");
         }
@@ -53,9 +53,7 @@ namespace PelbeVio.Helpers {
                 provider.Dispose();
                 // MD5 output is exactly 16 bytes, which is the length the Guid constructor
                 // requires.
-                var hashed = new Guid(hash);
-
-                return hashed;
+                return new Guid(hash);
             }
         }
 
