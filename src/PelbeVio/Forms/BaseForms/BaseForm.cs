@@ -156,7 +156,7 @@ namespace PelbeVio.Forms.BaseForms
 
                 DwmIsCompositionEnabled(ref enabled);
 
-                return (enabled == 1) ? true : false;
+                return enabled == 1;
             }
 
             return false;

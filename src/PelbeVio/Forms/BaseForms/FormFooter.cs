@@ -472,7 +472,7 @@ namespace PelbeVio.Forms.BaseForms
             // any DWM call is made.
             if (Environment.OSVersion.Version.Major >= 6) 
             { 
-                int enabled = 0; DwmIsCompositionEnabled(ref enabled); return (enabled == 1) ? true : false; 
+                int enabled = 0; DwmIsCompositionEnabled(ref enabled); return enabled == 1; 
             } return false; 
         } 
     }
