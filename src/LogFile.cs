@@ -9,7 +9,7 @@ using PelbeVio;
 public static class LogFile
 {
     static FileStream logfileStream;
-    static StreamWriter logbinaryWriter;
+    static StreamWriter logfileWriter;
 
     public static string LogFilePath {get;set;}
 
@@ -39,15 +39,15 @@ public static class LogFile
             LogFilePath = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "ExecutionLog.log");
             if (logfileStream == null) {
                 logfileStream = new FileStream(LogFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
-                logbinaryWriter = new StreamWriter(logfileStream);
+                logfileWriter = new StreamWriter(logfileStream);
             }
             // OpenOrCreate does not truncate, so moving to the end appends after any earlier runs'
             // lines.
             logfileStream.Position = logfileStream.Length;
             var tx = string.Format("[{0:yyyy.MM.dd HH:mm:ss.fff}] {1}{2}", DateTime.Now, string.IsNullOrEmpty(additional) ? "" : "(" + additional + ") ", msg);
-            logbinaryWriter.WriteLine(tx);
+            logfileWriter.WriteLine(tx);
             // Flushing every line keeps the file complete if the process ends abruptly.
-            logbinaryWriter.Flush();
+            logfileWriter.Flush();
             Console.WriteLine(tx);
             // Substring(26) drops the "[yyyy.MM.dd HH:mm:ss.fff] " prefix, which is always 26
             // characters, so the window shows only the optional "(additional) " part and the
